@@ -390,6 +390,7 @@ internal sealed class _SmallBasicProgram
     Microsoft.SmallBasic.Library.GraphicsWindow.DrawImage(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(bg, layout), (Microsoft.SmallBasic.Library.Primitive)0d), Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(bg, layout), (Microsoft.SmallBasic.Library.Primitive)1d), Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(bg, layout), (Microsoft.SmallBasic.Library.Primitive)2d));
     fillarray();
     drawobstacles();
+    showhint();
     Microsoft.SmallBasic.Library.GraphicsWindow.PenColor = Microsoft.SmallBasic.Library.Primitive.GetArrayValue(colorsight, layout);
     sight = Microsoft.SmallBasic.Library.Shapes.AddEllipse((Microsoft.SmallBasic.Library.Primitive)8d, (Microsoft.SmallBasic.Library.Primitive)8d);
     Microsoft.SmallBasic.Library.Shapes.Move(sight, -(Microsoft.SmallBasic.Library.Primitive)10d, -(Microsoft.SmallBasic.Library.Primitive)10d);

@@ -128,6 +128,15 @@ public class GameTests
   }
 
   [Fact]
+  public void LevelFourShowsItsHint()
+  {
+    Redraw(4);
+    var view = View();
+    AssertColor(Color.Gold, view, 413, 216);
+    AssertColor(Color.Gold, view, 390, 225);
+  }
+
+  [Fact]
   public void LastBlockOfLevelFourWinsAndNewGameStartsAgain()
   {
     Redraw(4);
