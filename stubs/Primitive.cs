@@ -26,13 +26,7 @@ namespace Microsoft.SmallBasic.Library
       return new Primitive(text);
     }
 
-    internal double Number
-    {
-      get
-      {
-        return IsNumber(out var number) ? number : 0;
-      }
-    }
+    internal double Number => IsNumber(out var number) ? number : 0;
 
     // The items of an array; text such as "1=0;2=0" is read as one.
     internal Dictionary<string, Primitive> Items
@@ -69,7 +63,7 @@ namespace Microsoft.SmallBasic.Library
 
     public override string ToString()
     {
-      return value is double ? ((double)value).ToString(CultureInfo.InvariantCulture) : value as string ?? "";
+      return value is double number ? number.ToString(CultureInfo.InvariantCulture) : value as string ?? "";
     }
 
     public static Primitive GetArrayValue(Primitive array, Primitive index)

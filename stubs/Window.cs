@@ -20,6 +20,7 @@ namespace Microsoft.SmallBasic.Library
       DoubleBuffered = true;
       Clear();
       GraphicsWindow.Listen(this);
+      // The program's code never returns: closing its window ends it.
       FormClosed += delegate { Environment.Exit(0); };
       var timer = new System.Windows.Forms.Timer { Interval = 15 };
       timer.Tick += delegate
