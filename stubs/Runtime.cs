@@ -44,10 +44,7 @@ namespace Microsoft.SmallBasic.Library
   public static class Program
   {
     // The folder that the program runs from.
-    public static Primitive Directory
-    {
-      get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'); }
-    }
+    public static Primitive Directory => AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
 
     public static void Delay(Primitive milliseconds)
     {
@@ -57,15 +54,9 @@ namespace Microsoft.SmallBasic.Library
 
   public static class Desktop
   {
-    public static Primitive Width
-    {
-      get { return Screen.PrimaryScreen.Bounds.Width; }
-    }
+    public static Primitive Width => Screen.PrimaryScreen.Bounds.Width;
 
-    public static Primitive Height
-    {
-      get { return Screen.PrimaryScreen.Bounds.Height; }
-    }
+    public static Primitive Height => Screen.PrimaryScreen.Bounds.Height;
   }
 }
 

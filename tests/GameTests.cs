@@ -170,9 +170,14 @@ public class GameTests
     Window.Invoke(call);
   }
 
+  private static FieldInfo Field(string name)
+  {
+    return typeof(_SmallBasicProgram).GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+  }
+
   private static Primitive Value(string field)
   {
-    return (Primitive)typeof(_SmallBasicProgram).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+    return (Primitive)Field(field).GetValue(null);
   }
 
   private static double Number(string field)
@@ -267,7 +272,7 @@ public class GameTests
   // Draws a level anew, by reflection only to reach it, then in the first theme through the themes' buttons.
   private static void Redraw(double level)
   {
-    typeof(_SmallBasicProgram).GetField("level", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (Primitive)level);
+    Field("level").SetValue(null, (Primitive)level);
     Click("Теми");
     Click("Изчистена");
   }
