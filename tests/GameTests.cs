@@ -13,7 +13,7 @@ using Xunit.Sdk;
 // One game for all the tests, started as Main starts it and played through its window.
 // The game keeps a level's blocks until the next level sets its own, so the tests go through the levels in the order they stand here.
 [TestCaseOrderer("DeclaredOrder", "BrakeTheBlocks.Tests")]
-public class GameTests
+public class GameTests : IClassFixture<GameTests.LeftWaiting>
 {
   private static readonly string[] ThemeButtons = { "Изчистена", "Косомос", "Небула", "Изгрев", "Мост" };
   private static Form Window;
@@ -148,6 +148,17 @@ public class GameTests
     var view = View();
     AssertColor(Color.RoyalBlue, view, 370, 250);
     AssertColor(Background(0), view, 413, 216);
+  }
+
+  // After the last test, holds the game in a shot: its thread waits on the window's, which sleeps. The runner then ends the tests, and Mono stops the threads
+  // still running: a waiting thread cleanly, but one busy in the game's loop by breaking in wherever it is, which can crash the runner.
+  public sealed class LeftWaiting : IDisposable
+  {
+    public void Dispose()
+    {
+      Shoot(60, 40, 8, 10);
+      Window.BeginInvoke((Action)(() => Thread.Sleep(Timeout.Infinite)));
+    }
   }
 
   private static void Until(Func<bool> condition)
