@@ -352,14 +352,23 @@ internal sealed class _SmallBasicProgram
       Microsoft.SmallBasic.Library.Controls.HideControl(lay5);
       showcontrol = showcontrol * -(Microsoft.SmallBasic.Library.Primitive)1d;
     }
+    if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(release == (Microsoft.SmallBasic.Library.Primitive)1d, deltamouse > (Microsoft.SmallBasic.Library.Primitive)10d)))
+    {
+      return;
+    }
     x2 = Microsoft.SmallBasic.Library.GraphicsWindow.MouseX;
     y2 = Microsoft.SmallBasic.Library.GraphicsWindow.MouseY;
     Microsoft.SmallBasic.Library.Shapes.Move(ball, x2 - (Microsoft.SmallBasic.Library.Primitive)7d, y2 - (Microsoft.SmallBasic.Library.Primitive)7d);
     ballplaced = (Microsoft.SmallBasic.Library.Primitive)1d;
+    deltamouse = (Microsoft.SmallBasic.Library.Primitive)0d;
     release = (Microsoft.SmallBasic.Library.Primitive)0d;
   }
   internal static void onmouseup()
   {
+    if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(release == (Microsoft.SmallBasic.Library.Primitive)1d, deltamouse > (Microsoft.SmallBasic.Library.Primitive)10d)))
+    {
+      return;
+    }
     release = (Microsoft.SmallBasic.Library.Primitive)1d;
     if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(deltamouse > (Microsoft.SmallBasic.Library.Primitive)10d))
     {

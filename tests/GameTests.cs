@@ -55,6 +55,11 @@ public class GameTests : IClassFixture<GameTests.LeftWaiting>
   public void AimPutsTheSightWhereTheBallWillFirstHit()
   {
     Redraw(1);
+    // A click with no drag, after the mouse came in from afar, places the ball and shoots nothing.
+    Mouse("OnMouseMove", 100, 100);
+    Mouse("OnMouseDown", 100, 100);
+    Mouse("OnMouseUp", 100, 100);
+    Assert.Equal("0", Value("lastfound").ToString());
     Mouse("OnMouseDown", 60, 40);
     AssertColor(Color.RoyalBlue, View(), 60, 40);
     Mouse("OnMouseMove", 8, 10);
@@ -96,6 +101,8 @@ public class GameTests : IClassFixture<GameTests.LeftWaiting>
   {
     Redraw(1);
     Shoot(60, 40, 8, 10);
+    // Pressed, dragged and let go again while the ball flies: the flight goes on as it was.
+    Shoot(300, 400, 310, 410);
     Until(() => Ui(() => Application.OpenForms.Count) > 1);
     AssertColor(Background(0), View(), 370, 250);
     Assert.Equal(-40, Number("px"));
