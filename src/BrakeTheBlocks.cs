@@ -1,4 +1,3 @@
-using System;
 internal sealed class _SmallBasicProgram
 {
   private static Microsoft.SmallBasic.Library.Primitive showcontrol;
@@ -579,8 +578,5 @@ internal sealed class _SmallBasicProgram
       obstacles = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)672d, Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(obstacles, (Microsoft.SmallBasic.Library.Primitive)8d), (Microsoft.SmallBasic.Library.Primitive)2d), (Microsoft.SmallBasic.Library.Primitive)1d), Microsoft.SmallBasic.Library.Primitive.GetArrayValue(obstacles, (Microsoft.SmallBasic.Library.Primitive)8d), (Microsoft.SmallBasic.Library.Primitive)2d), obstacles, (Microsoft.SmallBasic.Library.Primitive)8d);
       obstacles = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)43d, Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(obstacles, (Microsoft.SmallBasic.Library.Primitive)8d), (Microsoft.SmallBasic.Library.Primitive)2d), (Microsoft.SmallBasic.Library.Primitive)2d), Microsoft.SmallBasic.Library.Primitive.GetArrayValue(obstacles, (Microsoft.SmallBasic.Library.Primitive)8d), (Microsoft.SmallBasic.Library.Primitive)2d), obstacles, (Microsoft.SmallBasic.Library.Primitive)8d);
     }
-  }
-  public _SmallBasicProgram()
-  {
   }
 }
