@@ -482,6 +482,7 @@ internal sealed class _SmallBasicProgram
   }
   internal static void fillarray()
   {
+    obstacles = (Microsoft.SmallBasic.Library.Primitive)"";
     if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(level == (Microsoft.SmallBasic.Library.Primitive)1d))
     {
       obstacles = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)370d, Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(obstacles, (Microsoft.SmallBasic.Library.Primitive)1d), (Microsoft.SmallBasic.Library.Primitive)1d), (Microsoft.SmallBasic.Library.Primitive)1d), Microsoft.SmallBasic.Library.Primitive.GetArrayValue(obstacles, (Microsoft.SmallBasic.Library.Primitive)1d), (Microsoft.SmallBasic.Library.Primitive)1d), obstacles, (Microsoft.SmallBasic.Library.Primitive)1d);

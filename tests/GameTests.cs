@@ -11,7 +11,7 @@ using Xunit.Abstractions;
 using Xunit.Sdk;
 
 // One game for all the tests, started as Main starts it and played through its window.
-// The game keeps a level's blocks until the next level sets its own, so the tests go through the levels in the order they stand here.
+// The tests go through the levels in the order they stand here.
 [TestCaseOrderer("DeclaredOrder", "BrakeTheBlocks.Tests")]
 public class GameTests : IClassFixture<GameTests.LeftWaiting>
 {
@@ -129,6 +129,7 @@ public class GameTests : IClassFixture<GameTests.LeftWaiting>
     Shoot(160, 185, 40, 181);
     Redrawn(() => Assert.Equal("|Браво!", CloseMessage()));
     Assert.Equal("3", Value("level").ToString());
+    Assert.Equal("4", Microsoft.SmallBasic.Library.Array.GetItemCount(Value("obstacles")).ToString());
     Shoot(220, 190, 175, 230);
     Redrawn(() => Assert.Equal("|Браво!", CloseMessage()));
     Assert.Equal("4", Value("level").ToString());
